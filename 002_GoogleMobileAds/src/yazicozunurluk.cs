@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class yazicozunurluk : MonoBehaviour {
+
+	public yazicozunurluk () {
+	
+	}
+	
+	void Update () {
+		float normalFontSize = 22; // default font size in unity environment. 
+		int fontsizeformobile = (int)(normalFontSize * (Screen.width / 800.0f));
+		guiText.fontSize = fontsizeformobile;
+		if(guiText.name == "ResultLabel")
+		{	
+			transform.position = new Vector3(Screen.width/2f / (Screen.width),Screen.height/1.43f / (Screen.height),0);
+		}
+	}
+}
