@@ -1,6 +1,7 @@
 // The host's part, as Unity's player would play it: builds a part's scene from the part's real
 // classes, reads input lines, runs frames and prints what the engine is asked to do and what is on screen.
 extern alias part1;
+extern alias part2;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,7 +14,9 @@ public class Host
 	public Host(string part, string scene)
 	{
 		Engine.Reset();
-		scenes = new Dictionary<string, Action> { { "anasayfa", Anasayfa } };
+		scenes = part == "001_part"
+			? new Dictionary<string, Action> { { "anasayfa", Anasayfa1 } }
+			: new Dictionary<string, Action> { { "anasayfa", Anasayfa2 }, { "loading", Loading }, { "soru", Soru } };
 		Load(scene);
 	}
 
@@ -79,11 +82,45 @@ public class Host
 
 	static Texture2D Art(string name) { return new Texture2D { name = name }; }
 
-	void Anasayfa()
+	void Anasayfa1()
 	{
 		Add("anasayfa").AddComponent<part1::anasayfa>().iconn = Art("icon");
 		var geri = Add("anamenuyadon");
 		geri.AddComponent<GUITexture>().pixelInset = new Rect(10, 10, 64, 64);
 		geri.AddComponent<anamenuyadon>();
+	}
+
+	void Anasayfa2()
+	{
+		Add("anasayfa").AddComponent<part2::anasayfa>();
+	}
+
+	void Loading()
+	{
+		var label = Add("ResultLabel");
+		label.AddComponent<GUIText>().text = "Loading...";
+		label.AddComponent<loadingyazidil>();
+		label.AddComponent<yazicozunurluk>();
+	}
+
+	void Soru()
+	{
+		Add("Main Camera").AddComponent<Camera>();
+		var cevap = Add("cevap");
+		cevap.AddComponent<UILabel>().text = "Mouse";
+		cevap.AddComponent<MouseAnswerChecker>().dill = cevap.GetComponent<UILabel>();
+		var quad = Add("quad", 0, 0, 1);
+		quad.AddComponent<Collider>().rect = new Rect(300, 200, 200, 80);
+		quad.AddComponent<Renderer>().material = new Material { name = "quad" };
+		var button = quad.AddComponent<ClickableQuadButton>();
+		button.hiliteMaterial = new Material { name = "quad highlight" };
+		button.target = cevap.transform;
+		button.messageName = "OnClick";
+		var link = Add("link", 0, 0, 1);
+		link.AddComponent<Collider>().rect = new Rect(300, 60, 200, 40);
+		var text = link.AddComponent<DynamicText>();
+		text.text = "example.com/help";
+		text.color = Color.black;
+		link.AddComponent<ClickableURL>().url = "https://example.com/help";
 	}
 }
