@@ -16,7 +16,7 @@ public class Host
 		Engine.Reset();
 		scenes = part == "001_part"
 			? new Dictionary<string, Action> { { "anasayfa", Anasayfa1 } }
-			: new Dictionary<string, Action> { { "anasayfa", Anasayfa2 }, { "loading", Loading }, { "soru", Soru } };
+			: new Dictionary<string, Action> { { "anasayfa", Anasayfa2 }, { "loading", Loading }, { "soru", Soru }, { "oyun", Oyun } };
 		Load(scene);
 	}
 
@@ -55,17 +55,27 @@ public class Host
 				break;
 			case "frame":
 				for (n = w.Length > 1 ? int.Parse(w[1]) : 1; n > 0; n--)
-					Engine.Frame();
+					Frame();
 				break;
 			case "show": Show(); break;
 			default: Console.WriteLine("unknown input: " + line); break;
 		}
 	}
 
+	// As in Unity, a level asked for during the frame is loaded at its end, when the part has it.
+	void Frame()
+	{
+		Engine.Frame();
+		var level = Application.levelToLoad;
+		Application.levelToLoad = null;
+		if (level != null && scenes.ContainsKey(level))
+			Load(level);
+	}
+
 	static void Show()
 	{
 		foreach (var g in Engine.Active())
-			Console.WriteLine(g.name + " " + g.transform.position + " rot " + g.transform.eulerAngles + ": " + string.Join(", ", g.components));
+			Console.WriteLine(g.name + " " + g.transform.position + " rot " + g.transform.eulerAngles + (g.components.Count > 0 ? ": " + string.Join(", ", g.components) : ""));
 		foreach (var p in PlayerPrefs.values)
 			Console.WriteLine("pref " + p.Key + " " + p.Value);
 		Console.WriteLine("timeScale " + Time.timeScale);
@@ -80,14 +90,20 @@ public class Host
 		return g;
 	}
 
+	// A GUITexture placed in the viewport at (x, y) and offset by its pixel inset.
+	static GUITexture Graphic(string name, float x, float y, Rect inset)
+	{
+		var graphic = Add(name, x, y).AddComponent<GUITexture>();
+		graphic.pixelInset = inset;
+		return graphic;
+	}
+
 	static Texture2D Art(string name) { return new Texture2D { name = name }; }
 
 	void Anasayfa1()
 	{
 		Add("anasayfa").AddComponent<part1::anasayfa>().iconn = Art("icon");
-		var geri = Add("anamenuyadon");
-		geri.AddComponent<GUITexture>().pixelInset = new Rect(10, 10, 64, 64);
-		geri.AddComponent<anamenuyadon>();
+		Graphic("anamenuyadon", 0, 0, new Rect(10, 10, 64, 64)).gameObject.AddComponent<anamenuyadon>();
 	}
 
 	void Anasayfa2()
@@ -122,5 +138,28 @@ public class Host
 		text.text = "example.com/help";
 		text.color = Color.black;
 		link.AddComponent<ClickableURL>().url = "https://example.com/help";
+	}
+
+	void Oyun()
+	{
+		var araba = Add("araba").AddComponent<cameraa>();
+		araba.FrontLeftWheel = Add("FrontLeftWheel").AddComponent<WheelCollider>();
+		araba.FrontRightWheel = Add("FrontRightWheel").AddComponent<WheelCollider>();
+		araba.anacamera = Add("anacamera").transform;
+		araba.ustcamera = Add("ustcamera").transform;
+		araba.arkacamera = Add("arkacamera").transform;
+		araba.ustcamera.active = araba.arkacamera.active = false;
+		araba.guiTexture1 = Graphic("kameradegistir", 1, 1, new Rect(-74, -74, 64, 64));
+		araba.kamerakuresi = Add("kamerakuresi");
+		araba.sphere = Add("sphere");
+		araba.kamerakuresi2 = Add("kamerakuresi2");
+		araba.sphere2 = Add("sphere2");
+		araba.txt = Add("txt").AddComponent<GUIText>();
+		araba.pause = Art("pause");
+		araba.direksiyon = Art("direksiyon");
+		Add("cameraakontrol").AddComponent<cameraakontrol>().guitexture_pause = Graphic("pause", 0.5f, 1, new Rect(-32, -74, 64, 64));
+		var reklam = Add("reklam");
+		reklam.AddComponent<reklamiste>().adUnitId = "oyun-interstitial";
+		reklam.AddComponent<reklamgoster>();
 	}
 }
