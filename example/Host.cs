@@ -16,7 +16,9 @@ public class Host
 		Engine.Reset();
 		scenes = part == "001_part"
 			? new Dictionary<string, Action> { { "anasayfa", Anasayfa1 } }
-			: new Dictionary<string, Action> { { "anasayfa", Anasayfa2 }, { "loading", Loading }, { "soru", Soru }, { "oyun", Oyun } };
+			: part == "002_GoogleMobileAds"
+			? new Dictionary<string, Action> { { "anasayfa", Anasayfa2 }, { "loading", Loading }, { "soru", Soru }, { "oyun", Oyun } }
+			: throw new ArgumentException("no part " + part);
 		Load(scene);
 	}
 
