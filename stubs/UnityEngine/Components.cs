@@ -68,7 +68,7 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit
 			{
-				collider = Engine.Active().SelectMany(g => g.components).OfType<Collider>()
+				collider = Engine.Components<Collider>()
 					.Where(c => c.rect.Contains(ray.origin)).OrderBy(c => c.transform.position.z).FirstOrDefault()
 			};
 			return hitInfo.collider;

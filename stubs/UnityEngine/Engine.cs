@@ -21,7 +21,10 @@ namespace UnityEngine
 
 		public static IEnumerable<GameObject> Active() { return objects.Where(g => g.active); }
 
-		static List<MonoBehaviour> Behaviours() { return Active().SelectMany(g => g.components).OfType<MonoBehaviour>().ToList(); }
+		// The components of type T on the active objects.
+		public static IEnumerable<T> Components<T>() { return Active().SelectMany(g => g.components).OfType<T>(); }
+
+		static List<MonoBehaviour> Behaviours() { return Components<MonoBehaviour>().ToList(); }
 
 		// Runs a coroutine up to its next yield: null waits a frame, WaitForSeconds game time.
 		internal static void Resume(MonoBehaviour owner, IEnumerator steps)

@@ -19,7 +19,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T>()
 		{
-			return Engine.Active().SelectMany(g => g.components).OfType<T>().FirstOrDefault();
+			return Engine.Components<T>().FirstOrDefault();
 		}
 	}
 
