@@ -52,7 +52,7 @@ public class Host
 			case "mouse": Input.mousePosition = new Vector3(float.Parse(w[1]), float.Parse(w[2]), 0); break;
 			case "click": Execute("mouse " + w[1] + " " + w[2]); Input.mouseDown = true; break;
 			case "touch":
-				var touch = new Touch { phase = Enum.Parse<TouchPhase>(w[1]), position = new Vector2(float.Parse(w[2]), float.Parse(w[3])) };
+				var touch = new Touch { phase = Enum.Parse<TouchPhase>(w[1]), position = new Vector2(float.Parse(w[2]), float.Parse(w[3])), fingerId = w.Length > 4 ? int.Parse(w[4]) : 0 };
 				Input.touches = Input.touches.Append(touch).ToArray();
 				break;
 			case "frame":

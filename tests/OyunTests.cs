@@ -18,6 +18,15 @@ public class OyunTests
 	}
 
 	[Theory]
+	[InlineData("Moved 300 300", "Ended 300 300")]
+	[InlineData("Moved 90 200", "Canceled 90 200")]
+	public void WheelComesBackWhenItsFingerLiftsOutsideOrIsCancelled(string move, string end)
+	{
+		var output = Oyun(Touches("Began 60 200", "Moved 60 200", "Moved 90 200", move, end) + "frame 10\nshow");
+		Assert.Equal(new[] { "2.5" }, Play.Found(output, "GUIText \"(.*)\""));
+	}
+
+	[Theory]
 	[InlineData(10, 130, "33.75")]
 	[InlineData(130, 130, "11.25")]
 	[InlineData(10, 10, "-11.25")]

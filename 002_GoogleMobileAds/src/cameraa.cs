@@ -59,6 +59,7 @@ public class cameraa : MonoBehaviour {
 	bool frendugme;
 	bool hizdugme;
 	bool direksiyondami;
+	int direksiyonparmagi;
 	double direksiyonaci;
 	double hiz;
 	double deger;
@@ -133,6 +134,7 @@ public class cameraa : MonoBehaviour {
 							ilkdokunmax = dokunan.position.x;
 							ilkdokunmay = dokunan.position.y;
 							direksiyondami = true;
+							direksiyonparmagi = dokunan.fingerId;
 							deger = direksiyonaci;
 						}
 						if (dokunan.position.x < Screen.width * 34 / 42 && dokunan.position.x > Screen.width * 27 / 42 && dokunan.position.y < Screen.height / 4) {
@@ -260,14 +262,14 @@ public class cameraa : MonoBehaviour {
 							ilkkezd = false;
 						}
 					}
-					if (dokunan.phase == TouchPhase.Ended) {
+					if (dokunan.phase == TouchPhase.Ended || dokunan.phase == TouchPhase.Canceled) {
 						if (dokunan.position.x < Screen.width * 34 / 42 && dokunan.position.x > Screen.width * 27 / 42 && dokunan.position.y < Screen.height / 4) {
 							frendugme = false;
 						}
 						if (dokunan.position.x > Screen.width * 6 / 7 && dokunan.position.x < Screen.width && dokunan.position.y < Screen.height / 4) {
 							hizdugme = false;
 						}
-						if (dokunan.position.x > 0 && dokunan.position.y < Screen.height / 2 && dokunan.position.x < Screen.height / 2 && dokunan.position.y > 0) {
+						if (dokunan.fingerId == direksiyonparmagi) {
 							direksiyondami = false;
 						}
 					}
