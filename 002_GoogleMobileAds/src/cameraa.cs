@@ -96,9 +96,7 @@ public class cameraa : MonoBehaviour {
 					if (dokunan.phase == TouchPhase.Began) {
 						if (guiTexture1.HitTest (dokunan.position)) {
 							
-							if (true) {
-								degertik += 1;
-							}
+							degertik += 1;
 							
 							if (degertik == 1) {
 								anacamera.active = false;
@@ -165,17 +163,17 @@ public class cameraa : MonoBehaviour {
 							} else {
 								if (!tirkasasibaglimi) {
 									Vector3 kureacisi = kamerakuresi.transform.localEulerAngles;
-									kureacisi.y = (float)(kamerailkx + (dokunan.position.x - kamerailkdokunmax)/((float)Screen.width) * 400);
+									kureacisi.y = (float)(kamerailkx + (dokunan.position.x - kamerailkdokunmax)/Screen.width * 400);
 									kamerakuresi.transform.localEulerAngles = kureacisi;
 									Quaternion sphereacisi = sphere.transform.rotation;
-									sphereacisi.eulerAngles = new Vector3(Mathf.Clamp((int)(kamerailky - (dokunan.position.y - kamerailkdokunmay)/((float)Screen.height) * 400),0,70),sphere.transform.rotation.eulerAngles.y,sphere.transform.rotation.eulerAngles.z);
+									sphereacisi.eulerAngles = new Vector3(Mathf.Clamp((int)(kamerailky - (dokunan.position.y - kamerailkdokunmay)/Screen.height * 400),0,70),sphere.transform.rotation.eulerAngles.y,sphere.transform.rotation.eulerAngles.z);
 									sphere.transform.rotation = sphereacisi;
 								} else if(tirkasasibaglimi){
 									Vector3 kureacisi2 = kamerakuresi2.transform.localEulerAngles;
-									kureacisi2.y = (float)(kamerailkx1 + (dokunan.position.x - kamerailkdokunmax1) / ((float)Screen.width) * 400);
+									kureacisi2.y = (float)(kamerailkx1 + (dokunan.position.x - kamerailkdokunmax1) / Screen.width * 400);
 									kamerakuresi2.transform.localEulerAngles = kureacisi2;
 									Quaternion sphereacisi2 = sphere2.transform.rotation;
-									sphereacisi2.eulerAngles = new Vector3(Mathf.Clamp((int)(kamerailky1 - (dokunan.position.y - kamerailkdokunmay1) / ((float)Screen.height) * 400), 0, 70), sphere2.transform.rotation.eulerAngles.y, sphere2.transform.rotation.eulerAngles.z);
+									sphereacisi2.eulerAngles = new Vector3(Mathf.Clamp((int)(kamerailky1 - (dokunan.position.y - kamerailkdokunmay1) / Screen.height * 400), 0, 70), sphere2.transform.rotation.eulerAngles.y, sphere2.transform.rotation.eulerAngles.z);
 									sphere2.transform.rotation = sphereacisi2;
 								}
 							}
@@ -289,7 +287,7 @@ public class cameraa : MonoBehaviour {
 			GUI.Box (new Rect (0, 0, son, yukseklik), "");
 			GUI.Label (new Rect (son / 4, yukseklik / 20, son / 2, yukseklik / 8), "CRASHED");
 			if (GUI.Button (new Rect (son / 4, yukseklik / 6, son / 2, yukseklik / 6), "Restart Level")) {
-				Application.LoadLevel (Application.loadedLevelName.ToString ());
+				Application.LoadLevel (Application.loadedLevelName);
 			}
 			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Main Menu")) {
 				Application.LoadLevel ("anasayfa");
@@ -303,7 +301,7 @@ public class cameraa : MonoBehaviour {
 			}
 			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Restart Game")) {
 				PlayerPrefs.SetInt ("carxx", 2);
-				Application.LoadLevel (Application.loadedLevelName.ToString ());
+				Application.LoadLevel (Application.loadedLevelName);
 				Time.timeScale = 1;
 				pausemi = false;
 			}
@@ -317,7 +315,7 @@ public class cameraa : MonoBehaviour {
 			GUI.Box (new Rect (0, 0, son, yukseklik), "");
 			GUI.Label (new Rect (son / 4, yukseklik / 20, son / 2, yukseklik / 8), "Time is Over");
 			if (GUI.Button (new Rect (son / 4, yukseklik / 6, son / 2, yukseklik / 6), "Restart Level")) {
-				Application.LoadLevel (Application.loadedLevelName.ToString ());
+				Application.LoadLevel (Application.loadedLevelName);
 			}
 			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Main Menu")) {
 				Application.LoadLevel ("anasayfa");

@@ -47,7 +47,7 @@ public class cameraakontrol : MonoBehaviour {
 			// Integer math: at h=720, 720/12*5 = 300.
 			if(GUI.Button(new Rect(w/4, h/12*5, w/2,h/6), "Restart Game")){	
 				PlayerPrefs.SetInt("carxx",2);
-			Application.LoadLevel(Application.loadedLevelName.ToString());
+			Application.LoadLevel(Application.loadedLevelName);
 			// timeScale is global and survives a scene load, so it must be reset or the new scene
 			// starts frozen.
 			Time.timeScale = 1;
