@@ -277,60 +277,58 @@ public class cameraa : MonoBehaviour {
 		}
 	}
 	void OnGUI(){
-		int son;
-		int yukseklik;
-		son = Screen.width;
-		yukseklik = Screen.height;
+		int genislik = Screen.width;
+		int yukseklik = Screen.height;
 		GUI.skin = MenuSkin;
 		if (kaza) {
 			
-			GUI.Box (new Rect (0, 0, son, yukseklik), "");
-			GUI.Label (new Rect (son / 4, yukseklik / 20, son / 2, yukseklik / 8), "CRASHED");
-			if (GUI.Button (new Rect (son / 4, yukseklik / 6, son / 2, yukseklik / 6), "Restart Level")) {
+			GUI.Box (new Rect (0, 0, genislik, yukseklik), "");
+			GUI.Label (new Rect (genislik / 4, yukseklik / 20, genislik / 2, yukseklik / 8), "CRASHED");
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 6, genislik / 2, yukseklik / 6), "Restart Level")) {
 				Application.LoadLevel (Application.loadedLevelName);
 			}
-			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Main Menu")) {
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 12 * 5, genislik / 2, yukseklik / 6), "Main Menu")) {
 				Application.LoadLevel ("anasayfa");
 			}
 		} else if (pausemi) {
 			GUI.skin.button.fontSize = 40;
-			GUI.Box (new Rect (0, 0, son, yukseklik), "");
-			if (GUI.Button (new Rect (son / 4, yukseklik / 6, son / 2, yukseklik / 6), "Resume Game")) {
+			GUI.Box (new Rect (0, 0, genislik, yukseklik), "");
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 6, genislik / 2, yukseklik / 6), "Resume Game")) {
 				Time.timeScale = 1;
 				pausemi = false;
 			}
-			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Restart Game")) {
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 12 * 5, genislik / 2, yukseklik / 6), "Restart Game")) {
 				PlayerPrefs.SetInt ("carxx", 2);
 				Application.LoadLevel (Application.loadedLevelName);
 				Time.timeScale = 1;
 				pausemi = false;
 			}
-			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 8, son / 2, yukseklik / 6), "Main Menu")) {
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 12 * 8, genislik / 2, yukseklik / 6), "Main Menu")) {
 				PlayerPrefs.SetInt ("carxx", 1);
 				Application.LoadLevel ("anasayfa");
 				Time.timeScale = 1;
 				pausemi = false;
 			}
 		} else if (suredoldumu) {
-			GUI.Box (new Rect (0, 0, son, yukseklik), "");
-			GUI.Label (new Rect (son / 4, yukseklik / 20, son / 2, yukseklik / 8), "Time is Over");
-			if (GUI.Button (new Rect (son / 4, yukseklik / 6, son / 2, yukseklik / 6), "Restart Level")) {
+			GUI.Box (new Rect (0, 0, genislik, yukseklik), "");
+			GUI.Label (new Rect (genislik / 4, yukseklik / 20, genislik / 2, yukseklik / 8), "Time is Over");
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 6, genislik / 2, yukseklik / 6), "Restart Level")) {
 				Application.LoadLevel (Application.loadedLevelName);
 			}
-			if (GUI.Button (new Rect (son / 4, yukseklik / 12 * 5, son / 2, yukseklik / 6), "Main Menu")) {
+			if (GUI.Button (new Rect (genislik / 4, yukseklik / 12 * 5, genislik / 2, yukseklik / 6), "Main Menu")) {
 				Application.LoadLevel ("anasayfa");
 			}
 		}
 
 		
 		if (!suredoldumu && !pausemi && !kaza) {
-			if (GUI.Button (new Rect (10, 10, son / 12, son / 12), pause)) {
+			if (GUI.Button (new Rect (10, 10, genislik / 12, genislik / 12), pause)) {
 				pausemi = true;
 
 				Time.timeScale = 0;
 
 			}
-			GUIUtility.RotateAroundPivot((float)direksiyonaci, new Vector2(yukseklik / 4, Screen.height - yukseklik / 4));
+			GUIUtility.RotateAroundPivot((float)direksiyonaci, new Vector2(yukseklik / 4, yukseklik - yukseklik / 4));
 			GUI.DrawTexture ( new Rect(0, yukseklik/2, yukseklik / 2, yukseklik / 2),direksiyon);
 			
 	}
