@@ -43,10 +43,6 @@ public class cameraa : MonoBehaviour {
 	private int sayigeri;
 	private GUIText countdown;
 	private Texture hangivitesTexture ;
-	public cameraa()
-	{
-		vites = true;
-	}
 	// Use this for initialization
 	public void  Start () {
 
@@ -55,7 +51,7 @@ public class cameraa : MonoBehaviour {
 	public void  Awake (){
 		
 	}
-	bool vites;
+	bool vites = true;
 	bool frendugme;
 	bool hizdugme;
 	bool direksiyondami;

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class yazicozunurluk : MonoBehaviour {
 
-	public yazicozunurluk () {
-	
-	}
-	
 	void Update () {
 		float normalFontSize = 22; // default font size in unity environment. 
 		int fontsizeformobile = (int)(normalFontSize * (Screen.width / 800.0f));
