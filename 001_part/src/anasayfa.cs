@@ -43,8 +43,7 @@ public Transform kapa;
 	public void OnGUI () {
 		float fontSize = 25;
 		// Font scales with width: 25 at 800 px and 50 at 1600 px.
-		float fontSizes = fontSize * (Screen.width / 800.0f);
-		GUI.skin.button.fontSize = (int)fontSizes;
+		GUI.skin.button.fontSize = (int)(fontSize * (Screen.width / 800.0f));
 		GUI.backgroundColor = Color.black;
 		if (GUI.Button(new Rect(Screen.width/1.55f, Screen.height/5, Screen.height/1.9f, Screen.height/8), "PLAY"))
 			Application.LoadLevel("main_menu");

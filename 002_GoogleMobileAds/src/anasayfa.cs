@@ -25,10 +25,9 @@ public class anasayfa : MonoBehaviour {
 	}
 	
 	void OnGUI() {
-		float rate = 25.0f;
+		float fontSize = 25.0f;
 		// Font scales with width against an 800-pixel base: at 1600 wide, 25 * 2 = 50.
-		int fs = (int)(rate * (Screen.width / 800.0f));
-		GUI.skin.button.fontSize = fs;
+		GUI.skin.button.fontSize = (int)(fontSize * (Screen.width / 800.0f));
 		GUI.backgroundColor = Color.black;
 		
 		// Button width is derived from screen height, not width, so each button keeps a fixed

@@ -35,9 +35,8 @@ public class cameraakontrol : MonoBehaviour {
 	public void OnGUI (){
 		int w = Screen.width , h = Screen.height;
 		if (pausemi == true) {
-			float rate = 25.0f;
-			int fs = (int)(rate * (Screen.width / 800.0f));
-		GUI.skin.button.fontSize = fs;
+			float fontSize = 25.0f;
+		GUI.skin.button.fontSize = (int)(fontSize * (Screen.width / 800.0f));
 			// Covers the whole screen behind the menu buttons.
 			GUI.Box(new Rect(0,0,w,h), string.Empty);
 			if(GUI.Button(new Rect(w/4, h/6, w/2,h/6), "Resume Game")){	

@@ -4,8 +4,7 @@ public class yazicozunurluk : MonoBehaviour {
 
 	void Update () {
 		float normalFontSize = 22; // default font size in unity environment. 
-		int fontsizeformobile = (int)(normalFontSize * (Screen.width / 800.0f));
-		guiText.fontSize = fontsizeformobile;
+		guiText.fontSize = (int)(normalFontSize * (Screen.width / 800.0f));
 		if(guiText.name == "ResultLabel")
 		{	
 			transform.position = new Vector3(Screen.width/2f / (Screen.width),Screen.height/1.43f / (Screen.height),0);
